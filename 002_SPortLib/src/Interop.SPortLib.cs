@@ -141,7 +141,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -204,7 +204,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -254,7 +254,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -304,7 +304,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -354,7 +354,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -404,7 +404,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -454,7 +454,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -504,7 +504,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -554,7 +554,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -604,7 +604,7 @@ namespace SPortLib
             System.Threading.Monitor.Enter(this);
             try
             {
-                int count = m_aEventSinkHelpers.Count;
+                int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];

@@ -55,6 +55,7 @@ namespace SPortLib.Tests
         public void AHandlerGetsItsEventUntilRemoved()
         {
             _DSPortEvents_OnCTSEventHandler cts = on => seen.Add("CTS " + on);
+            events.OnCTS -= cts; // before any add: nothing to remove
             events.OnCTS += cts;
             events.OnCTS += cts;
             events.OnRing += () => seen.Add("Ring");
@@ -79,6 +80,7 @@ namespace SPortLib.Tests
             Assert.Equal(1, container.Finds);
             events.OnDSR -= dsr;
             events.OnDSR -= dsr;
+            events.OnDSR -= dsr; // once more after the last: nothing to remove
             events.OnDSR += dsr;
             Assert.Equal(2, container.Finds);
             Toggle();
