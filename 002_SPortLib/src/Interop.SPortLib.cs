@@ -654,12 +654,12 @@ namespace SPortLib
             m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)container;
         }
         /// <summary>
-        /// Finalize is run directly, then SuppressFinalize keeps the garbage collector from running
-        /// it a second time.
+        /// The finalizer's work is run directly, then SuppressFinalize keeps the garbage collector
+        /// from running it a second time.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            UnadviseAll();
             System.GC.SuppressFinalize(this);
         }
         private System.Runtime.InteropServices.UCOMIConnectionPointContainer m_ConnectionPointContainer;

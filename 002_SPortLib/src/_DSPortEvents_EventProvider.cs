@@ -66,10 +66,19 @@ namespace SPortLib
         }
 
         /// <summary>
-        /// Called by Dispose. Under the same lock as add and remove, every sink still in the list is
-        /// unadvised, then the list and the connection point are dropped as after the last remove.
+        /// Run by the garbage collector for a provider that was not disposed.
         /// </summary>
-        public void Finalize()
+        ~_DSPortEvents_EventProvider()
+        {
+            UnadviseAll();
+        }
+
+        /// <summary>
+        /// Called by Dispose and the finalizer. Under the same lock as add and remove, every sink
+        /// still in the list is unadvised, then the list and the connection point are dropped as
+        /// after the last remove.
+        /// </summary>
+        private void UnadviseAll()
         {
             System.Threading.Monitor.Enter(this);
             try

@@ -101,5 +101,21 @@ namespace SPortLib.Tests
             container.Port.DTR = true;
             Assert.Equal(new[] { "Ring" }, seen);
         }
+
+        [Fact]
+        public void AProviderLeftUndisposedIsUnadvisedWhenCollected()
+        {
+            AdviseThroughAnotherProvider();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Toggle();
+            Assert.Empty(seen);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        void AdviseThroughAnotherProvider()
+        {
+            HostSteps.EventsOf(container).OnCTS += on => seen.Add("CTS " + on);
+        }
     }
 }
