@@ -71,6 +71,7 @@ namespace SPortExample
             Console.WriteLine("PurgeQueue() = {0}, OutCount = {1}", port.PurgeQueue(), port.OutCount);
 
             port.AboutBox();
+            GC.KeepAlive(events); // a provider that is collected unadvises its handlers
             Console.WriteLine("Close() = {0}", port.Close());
             return 0;
         }
