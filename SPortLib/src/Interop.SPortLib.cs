@@ -25,14 +25,14 @@ namespace SPortLib
         public SPortLib._DSPortEvents_OnCTSEventHandler m_OnCTSDelegate;
         public SPortLib._DSPortEvents_OnRxCharEventHandler m_OnRxCharDelegate;
 
-        public void OnCommError(int a)
+        public void OnCommError(int err)
         {
-            if (m_OnCommErrorDelegate != null) m_OnCommErrorDelegate(a);
+            if (m_OnCommErrorDelegate != null) m_OnCommErrorDelegate(err);
         }
 
-        public void OnCommEvent(int a)
+        public void OnCommEvent(int Event)
         {
-            if (m_OnCommEventDelegate != null) m_OnCommEventDelegate(a);
+            if (m_OnCommEventDelegate != null) m_OnCommEventDelegate(Event);
         }
 
         public void OnRxFlag()
@@ -45,9 +45,9 @@ namespace SPortLib
             if (m_OnTxEmptyDelegate != null) m_OnTxEmptyDelegate();
         }
 
-        public void OnDCD(bool a)
+        public void OnDCD(bool On)
         {
-            if (m_OnDCDDelegate != null) m_OnDCDDelegate(a);
+            if (m_OnDCDDelegate != null) m_OnDCDDelegate(On);
         }
 
         public void OnBreak()
@@ -60,19 +60,19 @@ namespace SPortLib
             if (m_OnRingDelegate != null) m_OnRingDelegate();
         }
 
-        public void OnDSR(bool a)
+        public void OnDSR(bool On)
         {
-            if (m_OnDSRDelegate != null) m_OnDSRDelegate(a);
+            if (m_OnDSRDelegate != null) m_OnDSRDelegate(On);
         }
 
-        public void OnCTS(bool a)
+        public void OnCTS(bool On)
         {
-            if (m_OnCTSDelegate != null) m_OnCTSDelegate(a);
+            if (m_OnCTSDelegate != null) m_OnCTSDelegate(On);
         }
 
-        public void OnRxChar(int a)
+        public void OnRxChar(int Count)
         {
-            if (m_OnRxCharDelegate != null) m_OnRxCharDelegate(a);
+            if (m_OnRxCharDelegate != null) m_OnRxCharDelegate(Count);
         }
 
         /// <summary>
