@@ -148,7 +148,7 @@ namespace SPortLib
                     // Delegate equality matches on the same method and target, not on reference
                     // identity. The break removes only the first matching sink. A handler that was
                     // never added leaves the list and the connection point unchanged.
-                    if (eventSink.m_OnCommErrorDelegate != null && eventSink.m_OnCommErrorDelegate.Equals((object)handler))
+                    if (eventSink.m_OnCommErrorDelegate != null && eventSink.m_OnCommErrorDelegate.Equals(handler))
                     {
                         // The sink leaves the list before Unadvise runs, so an exception from
                         // Unadvise propagates with the sink already gone from the list.
@@ -208,7 +208,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnCommEventDelegate != null && eventSink.m_OnCommEventDelegate.Equals((object)handler))
+                    if (eventSink.m_OnCommEventDelegate != null && eventSink.m_OnCommEventDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -258,7 +258,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnRxFlagDelegate != null && eventSink.m_OnRxFlagDelegate.Equals((object)handler))
+                    if (eventSink.m_OnRxFlagDelegate != null && eventSink.m_OnRxFlagDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -308,7 +308,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnTxEmptyDelegate != null && eventSink.m_OnTxEmptyDelegate.Equals((object)handler))
+                    if (eventSink.m_OnTxEmptyDelegate != null && eventSink.m_OnTxEmptyDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -358,7 +358,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnDCDDelegate != null && eventSink.m_OnDCDDelegate.Equals((object)handler))
+                    if (eventSink.m_OnDCDDelegate != null && eventSink.m_OnDCDDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -408,7 +408,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnBreakDelegate != null && eventSink.m_OnBreakDelegate.Equals((object)handler))
+                    if (eventSink.m_OnBreakDelegate != null && eventSink.m_OnBreakDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -458,7 +458,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnRingDelegate != null && eventSink.m_OnRingDelegate.Equals((object)handler))
+                    if (eventSink.m_OnRingDelegate != null && eventSink.m_OnRingDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -508,7 +508,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnDSRDelegate != null && eventSink.m_OnDSRDelegate.Equals((object)handler))
+                    if (eventSink.m_OnDSRDelegate != null && eventSink.m_OnDSRDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -558,7 +558,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnCTSDelegate != null && eventSink.m_OnCTSDelegate.Equals((object)handler))
+                    if (eventSink.m_OnCTSDelegate != null && eventSink.m_OnCTSDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -608,7 +608,7 @@ namespace SPortLib
                 for (int index = 0; index < count; index++)
                 {
                     SPortLib._DSPortEvents_SinkHelper eventSink = (SPortLib._DSPortEvents_SinkHelper)m_aEventSinkHelpers[index];
-                    if (eventSink.m_OnRxCharDelegate != null && eventSink.m_OnRxCharDelegate.Equals((object)handler))
+                    if (eventSink.m_OnRxCharDelegate != null && eventSink.m_OnRxCharDelegate.Equals(handler))
                     {
                         m_aEventSinkHelpers.RemoveAt(index);
                         m_ConnectionPoint.Unadvise(eventSink.m_dwCookie);
@@ -640,7 +640,7 @@ namespace SPortLib
             // triggered Init.
             System.Guid tmpGuid = new System.Guid(new byte[]{53, 52, 231, 106, 13, 191, 124, 70, 151, 38, 38, 155, 25, 81, 22, 112});
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out aPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)aPoint;
+            m_ConnectionPoint = aPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
