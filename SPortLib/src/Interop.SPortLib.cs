@@ -676,7 +676,7 @@ namespace SPortLib
     /// class, and those subscriptions go through the event provider.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(38)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [System.Runtime.InteropServices.Guid("EFD75E17-6358-4E16-A127-B14C8ABC1F56")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces(typeof(SPortLib._DSPortEvents))]
@@ -1005,8 +1005,8 @@ namespace SPortLib
     /// match the component's, and reordering members here does not change which method runs.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4096)))]
-    [System.Runtime.InteropServices.InterfaceType(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("ADCC3A09-BD4C-4400-904E-37DFFC24EA39")]
     public interface _DSPort
     {
@@ -1115,8 +1115,8 @@ namespace SPortLib
     /// changing an id or a parameter type stops delivery to that handler.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(4096)))]
-    [System.Runtime.InteropServices.InterfaceType(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.Guid("6AE73435-BF0D-467C-9726-269B19511670")]
     public interface _DSPortEvents
     {

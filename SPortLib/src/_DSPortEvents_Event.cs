@@ -5,7 +5,7 @@ namespace SPortLib
     /// runtime creates, with the component as its container, to carry subscriptions on SPortClass.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
-    [System.Runtime.InteropServices.TypeLibType(((System.Int16)(16)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComEventInterface(typeof(SPortLib._DSPortEvents), typeof(SPortLib._DSPortEvents_EventProvider))]
     public interface _DSPortEvents_Event
     {
