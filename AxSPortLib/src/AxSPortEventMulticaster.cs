@@ -28,56 +28,46 @@ namespace AxSPortLib
 		}
 		public virtual void OnCommError(int err)
 		{
-		_DSPortEvents_OnCommErrorEvent __eventArgs = new _DSPortEvents_OnCommErrorEvent(err);
 		// The host control, not this object, is passed as sender, so handlers see the control they
 		// subscribed to.
-		parent.RaiseOnOnCommError(parent, __eventArgs);
+		parent.RaiseOnOnCommError(parent, new _DSPortEvents_OnCommErrorEvent(err));
 		}
 		public virtual void OnCommEvent(int @event)
 		{
-		_DSPortEvents_OnCommEventEvent __eventArgs = new _DSPortEvents_OnCommEventEvent(@event);
-		parent.RaiseOnOnCommEvent(parent, __eventArgs);
+		parent.RaiseOnOnCommEvent(parent, new _DSPortEvents_OnCommEventEvent(@event));
 		}
 		public virtual void OnRxFlag()
 		{
 		// Notifications that carry no data get a plain EventArgs.
-		EventArgs __eventArgs = new System.EventArgs();
-		parent.RaiseOnOnRxFlag(parent, __eventArgs);
+		parent.RaiseOnOnRxFlag(parent, new System.EventArgs());
 		}
 		public virtual void OnTxEmpty()
 		{
-		EventArgs __eventArgs = new System.EventArgs();
-		parent.RaiseOnOnTxEmpty(parent, __eventArgs);
+		parent.RaiseOnOnTxEmpty(parent, new System.EventArgs());
 		}
 		public virtual void OnDCD(bool on)
 		{
-		_DSPortEvents_OnDCDEvent __eventArgs = new _DSPortEvents_OnDCDEvent(on);
-		parent.RaiseOnOnDCD(parent, __eventArgs);
+		parent.RaiseOnOnDCD(parent, new _DSPortEvents_OnDCDEvent(on));
 		}
 		public virtual void OnBreak()
 		{
-		EventArgs __eventArgs = new System.EventArgs();
-		parent.RaiseOnOnBreak(parent, __eventArgs);
+		parent.RaiseOnOnBreak(parent, new System.EventArgs());
 		}
 		public virtual void OnRing()
 		{
-		EventArgs __eventArgs = new System.EventArgs();
-		parent.RaiseOnOnRing(parent, __eventArgs);
+		parent.RaiseOnOnRing(parent, new System.EventArgs());
 		}
 		public virtual void OnDSR(bool on)
 		{
-		_DSPortEvents_OnDSREvent __eventArgs = new _DSPortEvents_OnDSREvent(on);
-		parent.RaiseOnOnDSR(parent, __eventArgs);
+		parent.RaiseOnOnDSR(parent, new _DSPortEvents_OnDSREvent(on));
 		}
 		public virtual void OnCTS(bool on)
 		{
-		_DSPortEvents_OnCTSEvent __eventArgs = new _DSPortEvents_OnCTSEvent(on);
-		parent.RaiseOnOnCTS(parent, __eventArgs);
+		parent.RaiseOnOnCTS(parent, new _DSPortEvents_OnCTSEvent(on));
 		}
 		public virtual void OnRxChar(int count)
 		{
-		_DSPortEvents_OnRxCharEvent __eventArgs = new _DSPortEvents_OnRxCharEvent(count);
-		parent.RaiseOnOnRxChar(parent, __eventArgs);
+		parent.RaiseOnOnRxChar(parent, new _DSPortEvents_OnRxCharEvent(count));
 		}
 	}
 }
