@@ -2,7 +2,6 @@
 
 namespace AxSPortLib
 {
-	using System;
 	using System.Windows.Forms;
 
 	using SPortLib;
